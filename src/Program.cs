@@ -8,14 +8,14 @@ namespace test
         public static void Main()
         {
             UInt64 score = 0;
-            DateTime TimeNow = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             UInt64 prime = 0;
             double delta = 0;
             // Stops once ten seconds have elapsed; the time check runs before each test, so the
             // last candidate may be tested just past the limit.
             for (UInt64 i = 0; (i < UInt64.MaxValue) && (delta < 10); i++)
             {
-                delta = DateTime.Now.Subtract(TimeNow).TotalSeconds;
+                delta = DateTime.Now.Subtract(startTime).TotalSeconds;
                 if (PrimeTool.IsPrime(i))
                 {
                     prime = i;
